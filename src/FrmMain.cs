@@ -15,6 +15,7 @@ using CADFrameCounter.Util;
 using CADFrameCounter.View;
 using DevExpress.XtraEditors;
 using Emy.CAD.InformationCenter;
+using static Emy.CAD.InformationCenter.InfoCenter;
 using Emy.CAD.Shape;
 using System.IO;
 using System.Linq;

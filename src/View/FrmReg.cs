@@ -35,7 +35,7 @@ namespace CADFrameCounter.View
             {
                 // Copies the bare code without the label prefix; any failure, such as a busy
                 // clipboard, is swallowed and no message appears.
-                Clipboard.SetText(Talbetra.Common2.Reg.ComputerFingerPrint.Value());
+                Clipboard.SetText(Wuhensoft.Common2.Reg.ComputerFingerPrint.Value());
                 XtraMessageBox.Show("复制成功,请发给客服!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch { }
@@ -45,16 +45,16 @@ namespace CADFrameCounter.View
         {
             // DoEvents keeps the window responsive until the fingerprint reports ready, so Value()
             // below is read only after that.
-            while (!Talbetra.Common2.Reg.ComputerFingerPrint.IsHardwareInited)
+            while (!Wuhensoft.Common2.Reg.ComputerFingerPrint.IsHardwareInited)
             {
                 Application.DoEvents();//等待
             }
 
-            lbMac.Text = "机器码：" + Talbetra.Common2.Reg.ComputerFingerPrint.Value();
+            lbMac.Text = "机器码：" + Wuhensoft.Common2.Reg.ComputerFingerPrint.Value();
 
             //试用版红色显示
             string color = @"<color=255,0,0>";
-            if (WHGlobal.RegItem.ProType != Talbetra.Common2.Model.Reg.ProductType.Trial)
+            if (WHGlobal.RegItem.ProType != Wuhensoft.Common2.Model.Reg.ProductType.Trial)
             {
                 color = @"<color=0,0,255>";
             }
@@ -62,7 +62,7 @@ namespace CADFrameCounter.View
             // AllowHtmlString is set.
             string regInfo = string.Format("欢迎[{0}</color>],当前版本[{1}</color>]，到期时间[{2}</color>]", 
                 color + WHGlobal.RegItem.Nick, 
-                color + Talbetra.Common2.Extern.Extern.GetEnumDescription<Talbetra.Common2.Model.Reg.ProductType>(WHGlobal.RegItem.ProType),
+                color + Wuhensoft.Common2.Extern.Extern.GetEnumDescription<Wuhensoft.Common2.Model.Reg.ProductType>(WHGlobal.RegItem.ProType),
                 color + WHGlobal.RegItem.ExpireTime.ToString("yyyy/MM/dd"));
             lbReg.Text = regInfo;
         }
