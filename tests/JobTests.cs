@@ -27,7 +27,7 @@ namespace CADFrameCounter.Tests
         {
             using (var fm = NewMain())
             {
-                Assert.NotNull(fm.Icon);
+                Assert.Equal(0, fm.Icon.ToBitmap().GetPixel(8, 8).A); // the blank placeholder icon
                 Assert.Equal(new[] { "添加文件", "添加目录", "全选", "反选", "删除选中", "清空列表", "图框设置", "开始统计", "统计结果", "注册激活", "关于" },
                     Texts((ToolStrip)Get<BarDockControl>(fm, "barDockControlTop").Controls[0]));
                 var status = Texts((ToolStrip)Get<BarDockControl>(fm, "barDockControlBottom").Controls[0]);
@@ -108,6 +108,9 @@ namespace CADFrameCounter.Tests
             var file = Write(dir, "w.dwg", "w");
             using (var fm = NewMain())
             {
+                var text = new DragEventArgs(new DataObject("text"), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link);
+                Call(fm, "grdFile_DragEnter", null, text);
+                Assert.Equal(DragDropEffects.None, text.Effect);
                 var data = new DataObject(DataFormats.FileDrop, new[] { folder, file });
                 var args = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
                 Call(fm, "grdFile_DragEnter", null, args);
@@ -200,14 +203,15 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J9_CancelKeepsTheFrameSizes()
+        public void J9_EditsLeaveTheFrameSizesUntilSaved()
         {
             using (var fs = new FrmSetting())
             {
                 var unused = fs.Handle;
                 Call(fs, "btnAdd_Click", null, null);
+                Get<GridControl>(fs, "grdFrame").Rows[0].Cells[1].Value = 1.0;
                 Assert.Equal(5, WHGlobal.Cfg.FrameSizes.Count);
-                Assert.Equal(DialogResult.Cancel, Get<SimpleButton>(fs, "btnCancel").DialogResult);
+                Assert.Equal(1189, WHGlobal.Cfg.FrameSizes[0].Width);
             }
         }
 

@@ -45,7 +45,7 @@ namespace Emy.CAD.Shape
     public class DrawingFrameSearcher : IDisposable
     {
         /// <summary>How far a side may be off a frame size, or off the axis, in drawing units.</summary>
-        public const double Tolerance = 0.5;
+        private const double Tolerance = 0.5;
 
         /// <summary>The frame sizes searched for; the program hands its own list in.</summary>
         public static List<FrameSize> FrameSizes { get; set; } = new List<FrameSize>();

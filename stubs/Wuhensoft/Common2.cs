@@ -92,7 +92,7 @@ namespace Wuhensoft.Common2.Model.Reg
 
 namespace Wuhensoft.Common2.Reg
 {
-    /// <summary>Where and as what product the licence server is asked.</summary>
+    /// <summary>The licence server's settings; the stand-in asks no server, so it holds none.</summary>
     public class CloudConfig
     {
     }
