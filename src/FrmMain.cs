@@ -208,6 +208,12 @@ namespace CADFrameCounter
         /// </summary>
         private void UpdateUIAndDoTask(string[] files)
         {
+            // The list is read and changed on the UI thread alone, so a worker hands the files on.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => UpdateUIAndDoTask(files)));
+                return;
+            }
             foreach (var file in files)
             {
                 // Extension check is case-insensitive, so dropped non-DWG files are silently
@@ -361,12 +367,12 @@ namespace CADFrameCounter
             // caption requests a stop.
             if(barBtnSummary.Caption=="开始统计")
             {
+                gvFile.CloseEditor();
                 if (_lstFiles.Count(l => l.Check) <= 0)
                 {
                     XtraMessageBox.Show("请选中要操作的文档!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                gvFile.CloseEditor();
                 // The worker loops over this snapshot; delete and clear are disabled so the list
                 // cannot shrink under it.
                 var selectdFiles = _lstFiles.Where(f => f.Check).ToList();
@@ -554,6 +560,8 @@ namespace CADFrameCounter
         {
             Wuhensoft.DevExpress.UI.DevUIHelper.WaitFormMgr.ShowMessage();
             string err = "";
+            // The drop data is read here, while the drop lasts; the search runs in the background.
+            string[] droppedFilenames = (string[])(e.Data.GetData(DataFormats.FileDrop, false));
             var task = new Task(() =>
             {
                 var filesList = new List<string>();
@@ -561,7 +569,6 @@ namespace CADFrameCounter
                 {
                     // Plain files are taken as given, and folders are searched recursively for
                     // *.dwg; any exception drops the whole batch and only the message is shown.
-                    string[] droppedFilenames = (string[])(e.Data.GetData(DataFormats.FileDrop, false));
                     foreach (string singleItem in droppedFilenames)
                     {
                         if (System.IO.File.Exists(singleItem))

@@ -111,15 +111,27 @@ namespace CADFrameCounter.Tests
                 var text = new DragEventArgs(new DataObject("text"), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link);
                 Call(fm, "grdFile_DragEnter", null, text);
                 Assert.Equal(DragDropEffects.None, text.Effect);
-                var data = new DataObject(DataFormats.FileDrop, new[] { folder, file });
+                var data = new DropData(new[] { folder, file });
                 var args = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
                 Call(fm, "grdFile_DragEnter", null, args);
                 Assert.Equal(DragDropEffects.Link, args.Effect);
                 Call(fm, "grdFile_DragDrop", null, args);
+                // The folder is searched in the background, but the list changes on this thread alone.
+                Thread.Sleep(500);
+                Assert.Empty(Files(fm));
                 var grid = Get<GridControl>(fm, "grdFile");
                 PumpUntil(() => grid.Rows.Count == 3);
                 Assert.Equal(new[] { "w.dwg", "x.dwg", "y.dwg" }, Files(fm).Select(f => f.FileName).OrderBy(n => n));
             }
+        }
+
+        /// <summary>Dropped files as a drop hands them: readable on the thread that takes the drop.</summary>
+        private class DropData : DataObject
+        {
+            private readonly Thread dropThread = Thread.CurrentThread;
+            public DropData(string[] files) : base(DataFormats.FileDrop, files) { }
+            public override object GetData(string format, bool autoConvert) =>
+                Thread.CurrentThread == dropThread ? base.GetData(format, autoConvert) : null;
         }
 
         private static FrmMain MainWithFiles(params bool[] checks)
