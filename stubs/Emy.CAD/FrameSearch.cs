@@ -66,8 +66,8 @@ namespace Emy.CAD.Shape
         public FrameSearchResult SearchFrame(FindSpace space)
         {
             var result = new FrameSearchResult();
-            string entity = null, section = null;
-            bool inEntities = false, paper = false, closed = false;
+            string entity = null;
+            bool sectionStart = false, inEntities = false, paper = false, closed = false;
             var xs = new List<double>();
             var ys = new List<double>();
             for (int i = 0; i + 1 < _lines.Length; i += 2)
@@ -95,17 +95,17 @@ namespace Emy.CAD.Shape
                         }
                         return result;
                     }
-                    section = value == "SECTION" ? value : null;
+                    sectionStart = value == "SECTION";
                     inEntities &= value != "ENDSEC";
                     entity = inEntities ? value : null;
                     paper = closed = false;
                     xs.Clear();
                     ys.Clear();
                 }
-                else if (code == 2 && section != null)
+                else if (code == 2 && sectionStart)
                 {
                     inEntities = value == "ENTITIES";
-                    section = null;
+                    sectionStart = false;
                 }
                 else if (entity == "LWPOLYLINE")
                 {
