@@ -20,7 +20,7 @@ namespace CADFrameCounter.View
             this.lbReg = new DevExpress.XtraEditors.LabelControl();
             this.linkWeb = new DevExpress.XtraEditors.HyperlinkLabelControl();
             this.btnCopy = new DevExpress.XtraEditors.SimpleButton();
-            this.linkBug = new DevExpress.XtraEditors.HyperlinkLabelControl();
+            this.linkBuy = new DevExpress.XtraEditors.HyperlinkLabelControl();
             this.lbMac = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).BeginInit();
             this.groupControl2.SuspendLayout();
@@ -67,19 +67,19 @@ namespace CADFrameCounter.View
             this.btnCopy.Size = new System.Drawing.Size(71, 24);
             this.btnCopy.TabIndex = 6;
             this.btnCopy.Text = "复制";
-            this.btnCopy.Click += new System.EventHandler(this.btnExit_Click);
+            this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             // 
-            // linkBug
+            // linkBuy
             // 
-            this.linkBug.Appearance.ForeColor = System.Drawing.Color.Red;
-            this.linkBug.Appearance.Options.UseForeColor = true;
-            this.linkBug.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.linkBug.Location = new System.Drawing.Point(70, 78);
-            this.linkBug.Name = "linkBug";
-            this.linkBug.Size = new System.Drawing.Size(48, 14);
-            this.linkBug.TabIndex = 7;
-            this.linkBug.Text = "在线订购";
-            this.linkBug.Click += new System.EventHandler(this.linkBug_Click);
+            this.linkBuy.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.linkBuy.Appearance.Options.UseForeColor = true;
+            this.linkBuy.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.linkBuy.Location = new System.Drawing.Point(70, 78);
+            this.linkBuy.Name = "linkBuy";
+            this.linkBuy.Size = new System.Drawing.Size(48, 14);
+            this.linkBuy.TabIndex = 7;
+            this.linkBuy.Text = "在线订购";
+            this.linkBuy.Click += new System.EventHandler(this.linkBuy_Click);
             // 
             // lbMac
             // 
@@ -95,7 +95,7 @@ namespace CADFrameCounter.View
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(544, 106);
             this.Controls.Add(this.lbMac);
-            this.Controls.Add(this.linkBug);
+            this.Controls.Add(this.linkBuy);
             this.Controls.Add(this.btnCopy);
             this.Controls.Add(this.linkWeb);
             this.Controls.Add(this.groupControl2);
@@ -115,7 +115,7 @@ namespace CADFrameCounter.View
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private DevExpress.XtraEditors.HyperlinkLabelControl linkWeb;
         private DevExpress.XtraEditors.SimpleButton btnCopy;
-        private DevExpress.XtraEditors.HyperlinkLabelControl linkBug;
+        private DevExpress.XtraEditors.HyperlinkLabelControl linkBuy;
         private DevExpress.XtraEditors.LabelControl lbReg;
         private DevExpress.XtraEditors.LabelControl lbMac;
     }

@@ -29,7 +29,7 @@ namespace CADFrameCounter.View
         }
 
         //复制
-        private void btnExit_Click(object sender, EventArgs e)
+        private void btnCopy_Click(object sender, EventArgs e)
         {
             try
             {
@@ -68,7 +68,7 @@ namespace CADFrameCounter.View
         }
 
         //订购
-        private void linkBug_Click(object sender, EventArgs e)
+        private void linkBuy_Click(object sender, EventArgs e)
         {
             Process.Start("http://vendor.example/payment");
         }
