@@ -229,27 +229,27 @@ namespace CADFrameCounter
                     continue;
                 }
                 FileInfo fInfo = new FileInfo(file);
-                string sTemp = "";
+                string fileSize = "";
                 // Below 1048576 bytes the size is shown in KB, otherwise in MB, one decimal, e.g.
                 // 1536 gives "1.5KB" and 3145728 gives "3MB".
                 if (fInfo.Length < 1048576) //小于1M
                 {
-                    sTemp = Math.Round(fInfo.Length * 1.0 / 1024.0, 1) + "KB";
+                    fileSize = Math.Round(fInfo.Length * 1.0 / 1024.0, 1) + "KB";
                 }
                 else
                 {
-                    sTemp = Math.Round(fInfo.Length * 1.0 / 1048576.0, 1) + "MB";
+                    fileSize = Math.Round(fInfo.Length * 1.0 / 1048576.0, 1) + "MB";
                 }
-                var fm = new FileItem()
+                var item = new FileItem()
                 {
                     FileName = Path.GetFileName(file),
                     FilePath = file,
                     ModifyDate = fInfo.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"),
                     Statu = "等待处理",
-                    FileSize = sTemp,
+                    FileSize = fileSize,
                     Check = true
                 };
-                _lstFiles.Add(fm);
+                _lstFiles.Add(item);
             }
 
 
@@ -603,13 +603,13 @@ namespace CADFrameCounter
         {
             // Unlike the post-run view, this uses every listed file with a result, whether checked
             // or not.
-            var selectdFiles = _lstFiles.Where(f => f.FrameSearchResult!=null).ToList();
-            if(selectdFiles.Count==0)
+            var resultFiles = _lstFiles.Where(f => f.FrameSearchResult!=null).ToList();
+            if(resultFiles.Count==0)
             {
                 XtraMessageBox.Show("没有结果数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            var fm = new FrmResult(selectdFiles);
+            var fm = new FrmResult(resultFiles);
             fm.ShowDialog();
         }
 
