@@ -31,7 +31,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Diagnostics;
-using System.Drawing;
 using System.Reflection;
 
 namespace CADFrameCounter
@@ -234,11 +233,11 @@ namespace CADFrameCounter
                 // 1536 gives "1.5KB" and 3145728 gives "3MB".
                 if (fInfo.Length < 1048576) //小于1M
                 {
-                    fileSize = Math.Round(fInfo.Length * 1.0 / 1024.0, 1) + "KB";
+                    fileSize = Math.Round(fInfo.Length / 1024.0, 1) + "KB";
                 }
                 else
                 {
-                    fileSize = Math.Round(fInfo.Length * 1.0 / 1048576.0, 1) + "MB";
+                    fileSize = Math.Round(fInfo.Length / 1048576.0, 1) + "MB";
                 }
                 var item = new FileItem()
                 {
@@ -453,8 +452,7 @@ namespace CADFrameCounter
                     // succeeds.
                     using (var searcher = new DrawingFrameSearcher(fileItem.FilePath))
                     {
-                        var result = searcher.SearchFrame(FindSpace.OnScreen);
-                        fileItem.FrameSearchResult = result;
+                        fileItem.FrameSearchResult = searcher.SearchFrame(FindSpace.OnScreen);
                         fileItem.Statu = fileItem.FrameSearchResult.FrameCount + "图框";
                     }
                 }
@@ -544,9 +542,7 @@ namespace CADFrameCounter
         {
             if (e.Button == MouseButtons.Right)
             {
-                var pos = Cursor.Position;
-                var position = new Point(pos.X, Cursor.Position.Y);
-                menuGrid.ShowPopup(position);
+                menuGrid.ShowPopup(Cursor.Position);
             }
         }
 
