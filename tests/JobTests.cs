@@ -23,7 +23,7 @@ namespace CADFrameCounter.Tests
     public class JobTests
     {
         [Fact]
-        public void J1_StartShowsToolbarGridAndStatusBar()
+        public void StartShowsToolbarGridAndStatusBar()
         {
             using (var fm = NewMain())
             {
@@ -41,7 +41,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J2_StartRunsLicenceCheckThatRefusesAndExits()
+        public void StartRunsLicenceCheckThatRefusesAndExits()
         {
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CADFrameCounter.exe");
             using (var proc = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false }))
@@ -76,7 +76,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J3_AddFilesListsEachDwgOnceWithItsDetails()
+        public void AddFilesListsEachDwgOnceWithItsDetails()
         {
             var dir = TempDir();
             var small = Write(dir, "a.dwg", new string('x', 1536));
@@ -98,7 +98,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J5_DropAddsDroppedFilesAndDwgBelowDroppedFolders()
+        public void DropAddsDroppedFilesAndDwgBelowDroppedFolders()
         {
             var dir = TempDir();
             var folder = Path.Combine(dir, "folder");
@@ -144,7 +144,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J6_SelectAllChecksEveryRowAndInvertFlipsEach()
+        public void SelectAllChecksEveryRowAndInvertFlipsEach()
         {
             using (var fm = MainWithFiles(true, false, true))
             {
@@ -157,7 +157,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J7_DeleteRemovesCheckedRows()
+        public void DeleteRemovesCheckedRows()
         {
             using (var fm = MainWithFiles(true, false, true))
             {
@@ -168,7 +168,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J8_ClearEmptiesTheList()
+        public void ClearEmptiesTheList()
         {
             using (var fm = MainWithFiles(true, false))
             {
@@ -179,7 +179,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J9_SavedFrameSizesAreStoredAndUsedByTheNextCount()
+        public void SavedFrameSizesAreStoredAndUsedByTheNextCount()
         {
             var dir = TempDir();
             var drawing = Write(dir, "d.dwg", Dxf(Rect(0, 0, 1189, 841), Rect(0, 0, 500, 250)));
@@ -215,7 +215,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J9_EditsLeaveTheFrameSizesUntilSaved()
+        public void EditsLeaveTheFrameSizesUntilSaved()
         {
             using (var fs = new FrmSetting())
             {
@@ -228,7 +228,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J10_CountGivesEachFileItsFramesOrItsError()
+        public void CountGivesEachFileItsFramesOrItsError()
         {
             var dir = TempDir();
             var frames = Write(dir, "frames.dwg", Dxf(
@@ -263,7 +263,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J10_SecondClickStopsBeforeTheNextFile()
+        public void SecondClickStopsBeforeTheNextFile()
         {
             using (var fm = MainWithFiles(true, true))
             {
@@ -280,7 +280,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J11_ResultsShowEachFileCountPerSizeAndTotals()
+        public void ResultsShowEachFileCountPerSizeAndTotals()
         {
             FileItem Item(string name, params string[] sizes)
             {
@@ -301,7 +301,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J12_RegistrationShowsMachineCodeAndColouredLicenceLine()
+        public void RegistrationShowsMachineCodeAndColouredLicenceLine()
         {
             var saved = WHGlobal.RegItem.ProType;
             try
@@ -328,7 +328,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J13_AboutShowsProductVersionAndCopyright()
+        public void AboutShowsProductVersionAndCopyright()
         {
             using (var fa = new FrmAbout())
             {
@@ -339,7 +339,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J15_RightClickPopsUpTheMenuWhoseItemsReachTheHandlers()
+        public void RightClickPopsUpTheMenuWhoseItemsReachTheHandlers()
         {
             using (var fm = MainWithFiles(false, false))
             {
@@ -356,7 +356,7 @@ namespace CADFrameCounter.Tests
         }
 
         [Fact]
-        public void J16_FileIsUsedWhileAnotherHandleHoldsItExclusively()
+        public void FileIsUsedWhileAnotherHandleHoldsItExclusively()
         {
             var path = Write(TempDir(), "a.dwg", "x");
             using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
