@@ -431,12 +431,12 @@ namespace CADFrameCounter
         /// empty when nothing went wrong, which the caller uses to decide whether to show an error
         /// box.
         /// </summary>
-        private string DoTask(List<FileItem> lsts)
+        private string DoTask(List<FileItem> files)
         {
             var sb = new StringBuilder();
             //清空日志
             MsgSimple.Clear();
-            foreach (var fileItem in lsts)
+            foreach (var fileItem in files)
             {
                 if (_stop)
                 {
